@@ -72,7 +72,7 @@ namespace PowerHasher
         /// <summary>
         /// Create the text that will be displayed to the client.
         /// </summary>
-        private string GetHashString(byte[] hashBytes, int size)
+        internal static string GetHashString(byte[] hashBytes, int size)
         {
 
             // Capacity and maximum are both size, at two hex digits per byte: MD5's 16 bytes give
