@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace PowerHasher
@@ -107,6 +108,28 @@ namespace PowerHasher
         #region Public Methods
 
         public bool HasText { get { return lblSelected.Text.Length != 0; } }
+
+        /// <summary>
+        /// One line per ticked algorithm, in the label's order, e.g. "MD5: 900150983cd24fb0d6963f7d28e17f72";
+        /// only the ticked algorithms' delegates are called.
+        /// </summary>
+        public String GetHashes(Func<String> md5, Func<String> sha1, Func<String> sha256, Func<String> sha384, Func<String> sha512, Func<String> ripemd160)
+        {
+            StringBuilder result = new StringBuilder();
+            if (this.md5)
+                result.AppendLine("MD5: " + md5());
+            if (this.sha1)
+                result.AppendLine("SHA1: " + sha1());
+            if (this.sha256)
+                result.AppendLine("SHA256: " + sha256());
+            if (this.sha384)
+                result.AppendLine("SHA384: " + sha384());
+            if (this.sha512)
+                result.AppendLine("SHA512: " + sha512());
+            if (this.ripemd160)
+                result.AppendLine("RIPEMD160: " + ripemd160());
+            return result.ToString();
+        }
 
         #endregion
 
