@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share one display and one message loop at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PowerHasher.Tests
+{
+    /// <summary>
+    /// Drives the real forms: reads their private fields, calls their handlers, pumps the UI
+    /// thread and answers their modal dialogs by clicking the dialog's own buttons.
+    /// </summary>
+    static class FormDriver
+    {
+        public static T Get<T>(Object form, String field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static void Set(Object form, String field, Object value)
+        {
+            form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+        }
+
+        public static void Call(Object form, String handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new Object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Pump the UI thread until done holds, for at most 30 seconds.
+        /// </summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < limit, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Run a handler that worker-thread work follows, and pump until the worker in the form's
+        /// field tr has ended.
+        /// </summary>
+        public static void CallAndWait(Form form, String handler)
+        {
+            Call(form, handler);
+            Thread worker = Get<Thread>(form, "tr");
+            PumpUntil(delegate() { return !worker.IsAlive; });
+        }
+
+        /// <summary>
+        /// Answer the next modal dialogs in turn, each by the button with the given text (a file
+        /// dialog's "Open" or "Save" takes the FileName set on it beforehand). Returns the
+        /// captions of the dialogs answered so far.
+        /// </summary>
+        public static List<String> Answer(params String[] buttons)
+        {
+            Queue<String> answers = new Queue<String>(buttons);
+            List<String> answered = new List<String>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate(object sender, EventArgs e)
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    Button button = open.Modal ? FindButton(open, answers.Peek()) : null;
+                    if (button != null)
+                    {
+                        answers.Dequeue();
+                        answered.Add(open.Text);
+                        if (answers.Count == 0)
+                            timer.Dispose();
+                        button.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return answered;
+        }
+
+        private static Button FindButton(Control parent, String text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Button button = control as Button;
+                if (button == null || button.Text != text)
+                    button = FindButton(control, text);
+                if (button != null)
+                    return button;
+            }
+            return null;
+        }
+    }
+}
