@@ -141,6 +141,7 @@ namespace PowerHasher
             this.gvFiles.ReadOnly = true;
             this.gvFiles.Size = new System.Drawing.Size(739, 343);
             this.gvFiles.TabIndex = 9;
+            this.gvFiles.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.gvFiles_RowsRemoved);
             // 
             // hashedFileBindingSource
             // 

@@ -151,7 +151,7 @@ namespace PowerHasher
             // the list is empty, so the enable rules on bntGetHash are what keep both counts above
             // zero.
             d = decimal.Divide(100, hashCount * hashedFileBindingSource.Count);
-            dd = 0;
+            dd = 1;
 
             // The worker walks rows in binding-source order, so row i in gvFiles is the same item
             // as hashedFileBindingSource[i]. Every grid change is marshalled with Invoke. Row
@@ -456,7 +456,7 @@ namespace PowerHasher
         
         private void gvFiles_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            bntGetHash.Enabled = hashedFileBindingSource.Count != 0;
+            enableHash();
         }
 
         private void enableHash() 
@@ -524,8 +524,7 @@ namespace PowerHasher
                     hashedFileBindingSource.Add(new HashedFile(item));
                 }
                 bntSave.Enabled = false;
-                // Unlike enableHash, this ignores whether any algorithm is selected.
-                bntGetHash.Enabled = hashedFileBindingSource.Count != 0;
+                enableHash();
                 files.IsMD5Hashed = false;
                 files.IsSHA1Hashed = false;
                 files.IsSHA256Hashed = false;

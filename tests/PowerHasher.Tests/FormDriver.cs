@@ -32,6 +32,15 @@ namespace PowerHasher.Tests
         }
 
         /// <summary>
+        /// Tick or untick algorithms as a user does, through the selector's menu items.
+        /// </summary>
+        public static void Click(HashSelector selector, params String[] algorithms)
+        {
+            foreach (String algorithm in algorithms)
+                FormDriver.Get<ToolStripMenuItem>(selector, "item" + algorithm).PerformClick();
+        }
+
+        /// <summary>
         /// Pump the UI thread until done holds, for at most 30 seconds.
         /// </summary>
         public static void PumpUntil(Func<bool> done)
