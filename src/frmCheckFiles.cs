@@ -792,7 +792,7 @@ namespace PowerHasher
                                     {
                                         this.gvFiles.Rows[i].Cells[7].Style.BackColor = Color.Green;
                                     }));
-                                    if (hasher.CalculateSHA512Hash() == f.SHA512)
+                                    if (hasher.CalculateRIPEMD160Hash() == f.RIPEMD160)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() =>
                                         {

@@ -18,6 +18,29 @@ namespace PowerHasher.Tests
             return String.Concat(HashAlgorithm.Create(algorithm).ComputeHash(bytes).Select(b => b.ToString("x2")));
         }
 
+        /// <summary>
+        /// Open the list window, add the folder with its subfolders, untick the given algorithms
+        /// and run Get Hash to its end.
+        /// </summary>
+        internal static frmFileList HashFolder(String root, params String[] untick)
+        {
+            frmFileList form = new frmFileList();
+            form.Show();
+            FormDriver.Click(FormDriver.Get<HashSelector>(form, "hashSelector"), untick);
+            FormDriver.Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = root;
+            FormDriver.Answer("OK", "Yes");
+            FormDriver.Call(form, "toolStripMenuItem2_Click");
+            FormDriver.CallAndWait(form, "bntGetHash_Click");
+            return form;
+        }
+
+        internal static void Save(frmFileList form, String xml)
+        {
+            FormDriver.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = xml;
+            FormDriver.Answer("Save");
+            FormDriver.Call(form, "bntSave_Click");
+        }
+
         [Fact]
         public void AddFolderGetHashAndSaveWriteTheDigestsOfEveryFile()
         {
@@ -27,14 +50,8 @@ namespace PowerHasher.Tests
             File.WriteAllText(Path.Combine(root, "b.txt"), "");
             File.WriteAllText(Path.Combine(root, "sub", "c.txt"), "in a subfolder");
             String xml = Path.Combine(root, "list.xml");
-            using (frmFileList form = new frmFileList())
+            using (frmFileList form = HashFolder(root))
             {
-                form.Show();
-                FormDriver.Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = root;
-                FormDriver.Answer("OK", "Yes");
-                FormDriver.Call(form, "toolStripMenuItem2_Click");
-
-                FormDriver.CallAndWait(form, "bntGetHash_Click");
                 DataGridView grid = FormDriver.Get<DataGridView>(form, "gvFiles");
                 Assert.Equal(3, grid.Rows.Count);
                 foreach (DataGridViewRow row in grid.Rows)
@@ -52,9 +69,7 @@ namespace PowerHasher.Tests
                 Assert.Equal(100, FormDriver.Get<ProgressBar>(form, "pbFiles").Value);
                 Assert.True(FormDriver.Get<Button>(form, "bntSave").Enabled);
 
-                FormDriver.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = xml;
-                FormDriver.Answer("Save");
-                FormDriver.Call(form, "bntSave_Click");
+                Save(form, xml);
             }
 
             XElement list = XDocument.Load(xml).Root;

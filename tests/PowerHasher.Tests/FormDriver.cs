@@ -26,9 +26,9 @@ namespace PowerHasher.Tests
             form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
         }
 
-        public static void Call(Object form, String handler)
+        public static void Call(Object form, String handler, EventArgs args = null)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new Object[] { null, EventArgs.Empty });
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new Object[] { null, args ?? EventArgs.Empty });
         }
 
         /// <summary>
