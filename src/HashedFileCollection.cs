@@ -12,8 +12,8 @@ namespace PowerHasher
         public HashedFile[] Files { get { return _files; } set { _files = value; } }
 
         /// <summary>
-        /// Whether every file of the list holds the digest of each type; the Check Files window
-        /// offers only these types.
+        /// Whether the list was hashed with each type; the Check Files window offers only these
+        /// types.
         /// </summary>
         public bool IsMD5Hashed { get { return _isMD5Hashed; } set { _isMD5Hashed = value; } }
         public bool IsSHA1Hashed { get { return _isSHA1Hashed; } set { _isSHA1Hashed = value; } }
