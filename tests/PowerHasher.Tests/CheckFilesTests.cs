@@ -51,12 +51,11 @@ namespace PowerHasher.Tests
         [Fact]
         public void CheckAllTellsMatchingChangedMissingAndIgnoredFilesApart()
         {
-            String root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            String root = FormDriver.NewFolder();
             Directory.CreateDirectory(Path.Combine(root, "sub"));
             foreach (String name in new[] { "same.txt", "changed.txt", "removed.txt", "ignored.txt", Path.Combine("sub", "deep.txt") })
                 File.WriteAllText(Path.Combine(root, name), name);
-            String xml = Path.GetTempFileName();
-            File.Delete(xml);
+            String xml = Path.Combine(FormDriver.NewFolder(), "list.xml");
             // A list of MD5 and RIPEMD160 only, so a RIPEMD160 cell cannot pass on another digest.
             using (frmFileList list = FileListTests.HashFolder(root, "SHA1", "SHA256", "SHA384", "SHA512"))
                 FileListTests.Save(list, xml);
@@ -84,16 +83,14 @@ namespace PowerHasher.Tests
                 Assert.Equal(100, FormDriver.Get<ProgressBar>(form, "pbFiles").Value);
             }
             Directory.Delete(root, true);
-            File.Delete(xml);
+            Directory.Delete(Path.GetDirectoryName(xml), true);
         }
 
         [Fact]
         public void AFileMovedElsewhereIsFoundThroughSelectADifferentFolder()
         {
-            String root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            String other = root + "-moved";
-            Directory.CreateDirectory(root);
-            Directory.CreateDirectory(other);
+            String root = FormDriver.NewFolder();
+            String other = FormDriver.NewFolder();
             File.WriteAllText(Path.Combine(root, "moved.txt"), "moved");
             File.WriteAllText(Path.Combine(root, "stays.txt"), "stays");
             String xml = Path.Combine(other, "list.xml");

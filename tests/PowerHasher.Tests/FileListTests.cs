@@ -44,7 +44,7 @@ namespace PowerHasher.Tests
         [Fact]
         public void AddFolderGetHashAndSaveWriteTheDigestsOfEveryFile()
         {
-            String root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            String root = FormDriver.NewFolder();
             Directory.CreateDirectory(Path.Combine(root, "sub"));
             File.WriteAllText(Path.Combine(root, "a.txt"), "abc");
             File.WriteAllText(Path.Combine(root, "b.txt"), "");
@@ -95,7 +95,8 @@ namespace PowerHasher.Tests
         [Fact]
         public void GetHashIsEnabledOnlyWithFilesAndAnAlgorithm()
         {
-            String path = Path.GetTempFileName();
+            String path = Path.Combine(FormDriver.NewFolder(), "file.txt");
+            File.WriteAllText(path, "");
             using (frmFileList form = new frmFileList())
             {
                 form.Show();
@@ -116,13 +117,14 @@ namespace PowerHasher.Tests
                 FormDriver.Get<BindingSource>(form, "hashedFileBindingSource").RemoveAt(0);
                 Assert.False(getHash.Enabled);
             }
-            File.Delete(path);
+            Directory.Delete(Path.GetDirectoryName(path), true);
         }
 
         [Fact]
         public void AMissingFileTurnsItsCellsOrangeAndKeepsSaveDisabled()
         {
-            String path = Path.GetTempFileName();
+            String path = Path.Combine(FormDriver.NewFolder(), "file.txt");
+            File.WriteAllText(path, "");
             using (frmFileList form = new frmFileList())
             {
                 form.Show();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,6 +17,18 @@ namespace PowerHasher.Tests
     /// </summary>
     static class FormDriver
     {
+        /// <summary>
+        /// A new empty folder for a test's files. File dialogs are opened only on such folders:
+        /// Mono's file dialog deadlocks when it is closed while it still draws thumbnails of
+        /// image files.
+        /// </summary>
+        public static String NewFolder()
+        {
+            String folder = Path.Combine(Path.GetTempPath(), "PowerHasher.Tests", Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
         public static T Get<T>(Object form, String field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -69,20 +82,29 @@ namespace PowerHasher.Tests
         /// <summary>
         /// Answer the next modal dialogs in turn, each by the button with the given text (a file
         /// dialog's "Open" or "Save" takes the FileName set on it beforehand). Returns the
-        /// captions of the dialogs answered so far.
+        /// captions of the dialogs answered so far. A dialog still unanswered after 30 seconds is
+        /// cancelled, so that the test fails instead of hanging.
         /// </summary>
         public static List<String> Answer(params String[] buttons)
         {
             Queue<String> answers = new Queue<String>(buttons);
             List<String> answered = new List<String>();
+            DateTime limit = DateTime.Now.AddSeconds(30);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate(object sender, EventArgs e)
             {
                 foreach (Form open in Application.OpenForms)
                 {
+                    if (open.Modal && DateTime.Now > limit)
+                    {
+                        timer.Dispose();
+                        open.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
                     Button button = open.Modal ? FindButton(open, answers.Peek()) : null;
-                    if (button != null)
+                    // A dialog that is not shown yet ignores the click.
+                    if (button != null && button.CanSelect)
                     {
                         answers.Dequeue();
                         answered.Add(open.Text);
