@@ -83,7 +83,7 @@ namespace PowerHasher
         /// </summary>
         public void Dispose()
         {
-            //Call "Clear" method of all crypto classes with objecs initialized; null lets the
+            //Call "Clear" method of all crypto classes with objects initialized; null lets the
             //matching Calculate method create a new instance.
             foreach (HashAlgorithm algorithm in new HashAlgorithm[] { md5, sha1, sha256, sha384, sha512, ripemd160 })
             {
