@@ -34,11 +34,6 @@ namespace PowerHasher.Tests
             return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        public static void Set(Object form, String field, Object value)
-        {
-            form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
-        }
-
         public static void Call(Object form, String handler, EventArgs args = null)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new Object[] { null, args ?? EventArgs.Empty });
