@@ -482,7 +482,7 @@ namespace PowerHasher
                                     // cell, so a stopped run leaves no false red or orange marks.
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[2].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[2].ToolTipText = ex.Message; }));
                                         // The file is checked again so a missing file (orange) is
                                         // told apart from one that exists but could not be read
                                         // (red).
@@ -550,7 +550,7 @@ namespace PowerHasher
                                 {
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[3].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[3].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
                                         {
                                             gvFiles.Invoke(new ThreadStart(() =>
@@ -616,7 +616,7 @@ namespace PowerHasher
                                 {
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[4].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[4].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
                                         {
                                             gvFiles.Invoke(new ThreadStart(() =>
@@ -682,7 +682,7 @@ namespace PowerHasher
                                 {
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[5].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[5].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
                                         {
                                             gvFiles.Invoke(new ThreadStart(() =>
@@ -748,7 +748,7 @@ namespace PowerHasher
                                 {
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[6].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[6].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
                                         {
                                             gvFiles.Invoke(new ThreadStart(() =>
@@ -815,7 +815,7 @@ namespace PowerHasher
 
                                     if (t_.ThreadState != ThreadState.AbortRequested)
                                     {
-                                        gvFiles.Rows[i].Cells[7].ToolTipText = ex.Message;
+                                        gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[7].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
                                         {
                                             gvFiles.Invoke(new ThreadStart(() =>

@@ -207,9 +207,7 @@ namespace PowerHasher
                             // Cancel click restored them and Save stays disabled.
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                // This tooltip is set directly from the worker thread, unlike the
-                                // colour changes around it.
-                                gvFiles.Rows[i].Cells[2].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[2].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[2].Style.BackColor = Color.Orange; }));
@@ -248,7 +246,7 @@ namespace PowerHasher
                         {
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                gvFiles.Rows[i].Cells[3].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[3].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[3].Style.BackColor = Color.Orange; }));
@@ -284,7 +282,7 @@ namespace PowerHasher
                         {
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                gvFiles.Rows[i].Cells[4].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[4].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[4].Style.BackColor = Color.Orange; }));
@@ -320,7 +318,7 @@ namespace PowerHasher
                         {
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                gvFiles.Rows[i].Cells[5].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[5].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[5].Style.BackColor = Color.Orange; }));
@@ -356,7 +354,7 @@ namespace PowerHasher
                         {
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                gvFiles.Rows[i].Cells[6].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[6].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[6].Style.BackColor = Color.Orange; }));
@@ -392,7 +390,7 @@ namespace PowerHasher
                         {
                             if (th.ThreadState != ThreadState.AbortRequested)
                             {
-                                gvFiles.Rows[i].Cells[7].ToolTipText = ex.Message;
+                                gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[7].ToolTipText = ex.Message; }));
                                 if (!File.Exists(hasher.Path))
                                 {
                                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].Cells[7].Style.BackColor = Color.Orange; }));
