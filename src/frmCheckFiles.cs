@@ -416,10 +416,11 @@ namespace PowerHasher
             // The whole pass runs on its own thread. Every grid change goes through Invoke,
             // because Windows Forms controls may only be touched from the thread that created
             // them.
+            // running is set before the thread starts, so a Stop click that comes first still
+            // stops the run.
+            running = true;
             tr = new Thread(new ThreadStart(() =>
             {
-                running = true;
-
                 // The lock is held for the whole pass, so any other code that locks
                 // hashedFileBindingSource waits until the run ends.
                 lock (hashedFileBindingSource)

@@ -157,11 +157,11 @@ namespace PowerHasher
             // as hashedFileBindingSource[i]. Every grid change is marshalled with Invoke. Row
             // colours: yellow means in progress. Cell colours: green means computing, blue means
             // done, orange means the file no longer exists, and red means any other error.
+            // running is set before the thread starts, so a Cancel click that arrives first
+            // still cancels the run.
+            running = true;
             tr = new Thread(delegate()
             {
-                // running is set inside the thread, so a Cancel click that arrives before the
-                // thread starts sees running as false.
-                running = true;
                 hasher = new FileHasher();
                 bool HasErrors = false;
                 Thread th = Thread.CurrentThread;
