@@ -178,12 +178,12 @@ namespace PowerHasher
         }
 
         /// <summary>
-        /// Opens the row menu on right-click, but not while a run is going. ColumnIndex of at least
-        /// 0 excludes clicks on the row header.
+        /// Opens the row menu on right-click, but not while a run is going. ColumnIndex and
+        /// RowIndex of at least 0 exclude clicks on the row and column headers.
         /// </summary>
         private void gvFiles_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if ((e.Button == MouseButtons.Right) && (e.ColumnIndex >= 0) && !running)
+            if ((e.Button == MouseButtons.Right) && (e.ColumnIndex >= 0) && (e.RowIndex >= 0) && !running)
             {
                 // Right-clicking outside the current selection replaces the selection with the
                 // clicked cell, so the menu acts on what was clicked.

@@ -101,6 +101,9 @@ namespace PowerHasher.Tests
             using (frmCheckFiles form = OpenList(xml, root))
             {
                 Assert.Equal(Color.Orange, Row(form, "moved.txt").DefaultCellStyle.BackColor);
+                // A right-click on a column header opens no row menu.
+                FormDriver.Call(form, "gvFiles_CellMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Assert.False(FormDriver.Get<ContextMenuStrip>(form, "contextMenuStrip1").Visible);
                 FormDriver.Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = other;
                 FormDriver.Answer("OK");
                 UseRowMenu(form, "moved.txt", "toolStripMenuItem1");
