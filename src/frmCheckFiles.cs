@@ -65,7 +65,18 @@ namespace PowerHasher
             {
                 Stream stream = openFileDialog1.OpenFile();
                 XmlSerializer serializer = new XmlSerializer(typeof(HashedFileCollection));
-                collection = (HashedFileCollection)serializer.Deserialize(stream);
+                try
+                {
+                    collection = (HashedFileCollection)serializer.Deserialize(stream);
+                }
+                catch (InvalidOperationException ex)
+                {
+                    // A file that is not a checksum list is closed and reported, and the list
+                    // already open stays.
+                    stream.Close();
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 this.hashedFileBindingSource.Clear();
                 foreach (HashedFile f in collection.Files)
                 {

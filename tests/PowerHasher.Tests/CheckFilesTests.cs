@@ -101,6 +101,15 @@ namespace PowerHasher.Tests
             using (frmCheckFiles form = OpenList(xml, root))
             {
                 Assert.Equal(Color.Orange, Row(form, "moved.txt").DefaultCellStyle.BackColor);
+                // A file that is not a checksum list is reported and the open list stays.
+                String notAList = Path.Combine(other, "other.xml");
+                File.WriteAllText(notAList, "<other />");
+                FormDriver.Get<OpenFileDialog>(form, "openFileDialog1").FileName = notAList;
+                var reported = FormDriver.Answer("Open", "OK");
+                FormDriver.Call(form, "bntOpenXml_Click");
+                Assert.Equal("Error", reported[1]);
+                Assert.Equal(2, FormDriver.Get<DataGridView>(form, "gvFiles").Rows.Count);
+                File.Delete(notAList);
                 // A right-click on a column header opens no row menu.
                 FormDriver.Call(form, "gvFiles_CellMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                 Assert.False(FormDriver.Get<ContextMenuStrip>(form, "contextMenuStrip1").Visible);
