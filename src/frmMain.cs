@@ -46,42 +46,48 @@ namespace PowerHasher
         {
             // An open window is shown again instead of a second one being created.
             if (text == null)
+            {
                 text = new frmText();
 
-            // Closing a window opened with Show disposes it; clearing the field here makes the
-            // next click create a new one.
-            text.Disposed += delegate (object Sender, EventArgs E) {
-                text = null;
-            };
+                // Closing a window opened with Show disposes it; clearing the field here makes the
+                // next click create a new one.
+                text.Disposed += delegate (object Sender, EventArgs E) {
+                    text = null;
+                };
+            }
             text.Show();
         }
 
         private void bntFile_Click(object sender, EventArgs e)
         {
             if (file == null)
+            {
                 file = new frmFile();
 
-            file.Disposed +=delegate (object Sender, EventArgs E) {
-                file = null;
-            };
+                file.Disposed +=delegate (object Sender, EventArgs E) {
+                    file = null;
+                };
+            }
             file.Show();
         }
 
         private void bntFileList_Click(object sender, EventArgs e)
         {
             if (list == null)
+            {
                 list = new frmFileList();
-
-            list.Disposed += delegate (object Sender, EventArgs E) { list = null; };
+                list.Disposed += delegate (object Sender, EventArgs E) { list = null; };
+            }
             list.Show();
         }
 
         private void bntCheck_Click(object sender, EventArgs e)
         {
             if (check == null)
+            {
                 check = new frmCheckFiles();
-
-            check.Disposed += delegate (object Sender, EventArgs E) { check = null; };
+                check.Disposed += delegate (object Sender, EventArgs E) { check = null; };
+            }
             check.Show();
         }
 
