@@ -267,27 +267,27 @@ namespace PowerHasher
         /// Percent per step, set in bntCheckAll_Click as 100 divided by the number of selected
         /// checksum types times the number of files. It is 0 when there is nothing to count.
         /// </summary>
-        decimal d;
+        decimal percentPerStep;
         /// <summary>
         /// Step counter for the progress bar. It is reset to 1 before each run so the first Step
         /// shows one full share.
         /// </summary>
-        decimal dd = 1;
+        decimal stepNumber = 1;
 
         /// <summary>
-        /// Advances the progress bar by one share of the work. d is the percent per
-        /// file-and-checksum pair and dd counts the steps taken so far, starting at 1. For example,
-        /// 3 checksum types and 4 files give 12 pairs, so d is 8.333…; the sixth step rounds 8.333
-        /// × 6 to 50. The result is capped at 100 so rounding can never push it past the bar's
-        /// range.
+        /// Advances the progress bar by one share of the work. percentPerStep is the percent per
+        /// file-and-checksum pair and stepNumber counts the steps taken so far, starting at 1. For
+        /// example, 3 checksum types and 4 files give 12 pairs, so percentPerStep is 8.333…; the
+        /// sixth step rounds 8.333 × 6 to 50. The result is capped at 100 so rounding can never
+        /// push it past the bar's range.
         /// </summary>
         private void Step()
         {
-            int value = (int)decimal.Round(d * dd, 0);
+            int value = (int)decimal.Round(percentPerStep * stepNumber, 0);
             // The value is set through ThreadSafe because Step is called from the worker thread,
             // not from the UI thread.
             ThreadSafe.SetValue(pbFiles, "Value", value < 100 ? value : 100);
-            dd++;
+            stepNumber++;
             
         }
 
@@ -411,8 +411,8 @@ namespace PowerHasher
             // Ignored rows are still counted here, so with skipped files the bar may finish below
             // 100 until the final set to 100 after the loop.
             int total = hashes * this.hashedFileBindingSource.Count;
-            d = total > 0 ? new decimal(100) / (decimal)total : 0;
-            this.dd = new decimal(1);
+            percentPerStep = total > 0 ? new decimal(100) / (decimal)total : 0;
+            this.stepNumber = new decimal(1);
 
             // The checkboxes are locked during the run because the worker reads hashSelector on
             // every file. Changing a tick mid-run would change which columns are verified.

@@ -26,10 +26,10 @@ namespace PowerHasher
         }
 
         private HashedFileCollection files;
-        private decimal d;
+        private decimal percentPerStep;
         private Thread tr;
         private FileHasher hasher;
-        private int dd = 1;
+        private int stepNumber = 1;
         private bool running = false;
 
         #region Event Handlers
@@ -78,14 +78,15 @@ namespace PowerHasher
         /// <summary>
         /// Advances the progress bar by one unit of work, meaning one algorithm on one file. Step
         /// runs on the worker thread, so the value is set through ThreadSafe rather than directly.
-        /// The value shown is d times dd before dd is incremented, and it is capped at 100. For
-        /// example, with 2 algorithms and 5 files, d is 10, so when dd is 3 the bar shows 30.
+        /// The value shown is percentPerStep times stepNumber before stepNumber is incremented, and
+        /// it is capped at 100. For example, with 2 algorithms and 5 files, percentPerStep is 10,
+        /// so when stepNumber is 3 the bar shows 30.
         /// </summary>
         private void Step()
         {
-            int n = (int)decimal.Round(d * dd, 0);
+            int n = (int)decimal.Round(percentPerStep * stepNumber, 0);
             ThreadSafe.SetValue(pbFiles, "Value", n < 100 ? n : 100);
-            dd++;
+            stepNumber++;
         }
 
         /// <summary>
@@ -150,8 +151,8 @@ namespace PowerHasher
             // = 8.33. decimal.Divide throws DivideByZeroException when no algorithm is selected or
             // the list is empty, so the enable rules on bntGetHash are what keep both counts above
             // zero.
-            d = decimal.Divide(100, hashCount * hashedFileBindingSource.Count);
-            dd = 1;
+            percentPerStep = decimal.Divide(100, hashCount * hashedFileBindingSource.Count);
+            stepNumber = 1;
 
             // The worker walks rows in binding-source order, so row i in gvFiles is the same item
             // as hashedFileBindingSource[i]. Every grid change is marshalled with Invoke. Row
@@ -225,7 +226,7 @@ namespace PowerHasher
                         }
                         // Step runs once per selected algorithm on every file, including failed
                         // and already-hashed ones, so the count of steps matches the hashCount *
-                        // rows that was used to compute d.
+                        // rows that was used to compute percentPerStep.
                         Step();
                     }
 
@@ -426,10 +427,10 @@ namespace PowerHasher
                     bntSave.Enabled = !HasErrors;
                     ControlStatus(true);
                     pbFiles.Value = 100;
-                    // d and dd are reset so that a later Step from a stale thread cannot move the
-                    // bar past the completed state.
-                    dd = 0;
-                    d = 0;
+                    // percentPerStep and stepNumber are reset so that a later Step from a stale
+                    // thread cannot move the bar past the completed state.
+                    stepNumber = 0;
+                    percentPerStep = 0;
                 }));
                 running = false;
             });
