@@ -411,8 +411,8 @@ namespace PowerHasher
             // Ignored rows are still counted here, so with skipped files the bar may finish below
             // 100 until the final set to 100 after the loop.
             int total = hashes * this.hashedFileBindingSource.Count;
-            percentPerStep = total > 0 ? new decimal(100) / (decimal)total : 0;
-            this.stepNumber = new decimal(1);
+            percentPerStep = total > 0 ? 100m / total : 0;
+            stepNumber = 1;
 
             // The checkboxes are locked during the run because the worker reads hashSelector on
             // every file. Changing a tick mid-run would change which columns are verified.
