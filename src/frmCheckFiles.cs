@@ -438,7 +438,7 @@ namespace PowerHasher
                 {
                     // The thread is captured so the catch blocks can tell an abort requested by
                     // Stop or Dispose from a real read error.
-                    Thread t_ = Thread.CurrentThread;
+                    Thread th = Thread.CurrentThread;
                     hasher = new FileHasher();
                     for (int i = 0; i < this.hashedFileBindingSource.Count; i++)
                     {
@@ -492,7 +492,7 @@ namespace PowerHasher
                                     // An abort shows up here as an exception. When the thread is
                                     // being aborted, the method returns without colouring the
                                     // cell, so a stopped run leaves no false red or orange marks.
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[2].ToolTipText = ex.Message; }));
                                         // The file is checked again so a missing file (orange) is
@@ -560,7 +560,7 @@ namespace PowerHasher
                                 }
                                 catch (Exception ex)
                                 {
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[3].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
@@ -626,7 +626,7 @@ namespace PowerHasher
                                 }
                                 catch (Exception ex)
                                 {
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[4].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
@@ -692,7 +692,7 @@ namespace PowerHasher
                                 }
                                 catch (Exception ex)
                                 {
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[5].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
@@ -758,7 +758,7 @@ namespace PowerHasher
                                 }
                                 catch (Exception ex)
                                 {
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[6].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
@@ -825,7 +825,7 @@ namespace PowerHasher
                                 catch (Exception ex)
                                 {
 
-                                    if (t_.ThreadState != ThreadState.AbortRequested)
+                                    if (th.ThreadState != ThreadState.AbortRequested)
                                     {
                                         gvFiles.Invoke(new ThreadStart(() => { this.gvFiles.Rows[i].Cells[7].ToolTipText = ex.Message; }));
                                         if (!File.Exists(hasher.Path))
