@@ -96,12 +96,12 @@ namespace PowerHasher
         /// </summary>
         private void bntGetHash_Click(object sender, EventArgs e)
         {
-            bool runningOldRes = false;
+            bool isBusy = false;
             if (tr != null)
             {
                 if (running)
                 {
-                    runningOldRes = true;
+                    isBusy = true;
                     ControlStatus(true);
                     running = false;
                 }
@@ -116,7 +116,7 @@ namespace PowerHasher
             }
             // Only a cancel leaves here. A click made after a completed run falls through and
             // hashes again.
-            if (runningOldRes)
+            if (isBusy)
             {
                 return;
             }
