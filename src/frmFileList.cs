@@ -164,7 +164,7 @@ namespace PowerHasher
             tr = new Thread(delegate()
             {
                 hasher = new FileHasher();
-                bool HasErrors = false;
+                bool anyFileHasErrors = false;
                 Thread th = Thread.CurrentThread;
                 this.Invoke(new ThreadStart(delegate() 
                 {
@@ -414,7 +414,7 @@ namespace PowerHasher
                     gvFiles.Invoke(new ThreadStart(delegate() { gvFiles.Rows[i].DefaultCellStyle.BackColor = !hasErrors ? Color.Blue : Color.Red; }));
                     if (hasErrors)
                     {
-                        HasErrors = true;
+                        anyFileHasErrors = true;
                     }
                 }
                 hasher.Dispose();
@@ -424,7 +424,7 @@ namespace PowerHasher
                     // Save is offered only when every file was hashed with every selected
                     // algorithm without an error. A single failure keeps it disabled until the
                     // next run.
-                    bntSave.Enabled = !HasErrors;
+                    bntSave.Enabled = !anyFileHasErrors;
                     ControlStatus(true);
                     pbFiles.Value = 100;
                     // percentPerStep and stepNumber are reset so that a later Step from a stale
