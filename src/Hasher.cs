@@ -62,8 +62,7 @@ namespace PowerHasher
             // digests.
             if (_textToEncrypt == null)
             {
-                byte[] b = new byte[1];
-                return b;
+                return new byte[1];
             }
             else
                 return _encoding.GetBytes(_textToEncrypt);
